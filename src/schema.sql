@@ -1,0 +1,2 @@
+CREATE TABLE License (License TEXT);
+CREATE TABLE SecUser (LoginID TEXT, Email TEXT);
